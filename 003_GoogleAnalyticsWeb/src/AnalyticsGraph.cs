@@ -1,12 +1,13 @@
 using System;
 using System.Linq;
+using System.Web.UI;
 using System.Web.UI.DataVisualization.Charting;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Google.Analytics.Web.Converters;
 using Google.Analytics.Model;
 using Google.Analytics.Model.Queries;
-using Microsoft.Practices.Unity;
+using Unity;
 using Google.Analytics.Common;
 using Google.Analytics.BusinessLogic;
 using System.Drawing;

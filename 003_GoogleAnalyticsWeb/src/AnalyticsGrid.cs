@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Runtime.CompilerServices;
 using Google.Analytics.Model;
 using System.ComponentModel;
 using Google.Analytics.Web.Converters;
 using Google.Analytics.Model.Queries;
-using Microsoft.Practices.Unity;
+using Unity;
 using Google.Analytics.Common;
 using Google.Analytics.BusinessLogic;
 

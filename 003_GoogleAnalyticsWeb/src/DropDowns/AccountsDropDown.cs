@@ -1,6 +1,6 @@
 using Google.Analytics.Model;
 using System.Web.UI.WebControls;
-using Microsoft.Practices.Unity;
+using Unity;
 using Google.Analytics.BusinessLogic;
 using Google.Analytics.Common;
 using System.Web.UI;
