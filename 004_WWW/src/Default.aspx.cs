@@ -1,5 +1,5 @@
 using System;
-using Microsoft.Practices.Unity;
+using Unity;
 using Google.Analytics.Model.Queries;
 using Google.Analytics.Web;
 using System.Linq;
@@ -18,11 +18,13 @@ namespace WWW
 		/// </summary>
 		protected void Page_Load(object sender, EventArgs e)
 		{
+			Accounts.Authentication = analyticsGrid.Authentication;
 			Accounts.DataBind();
 			analyticsGrid.DataBind();
 
 			analyticsGraph4.StartDate = DateTime.Now.AddDays(-7);
 			analyticsGraph4.EndDate = DateTime.Now;
+			analyticsGraph4.DataBind();
 		}
 
 		/// <summary>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="WWW.Global" Language="C#" %>
