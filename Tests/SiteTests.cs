@@ -38,6 +38,9 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Gets the address of Default.aspx.
+        /// </summary>
         public string Address { get; private set; }
 
         /// <summary>

@@ -11,6 +11,9 @@ namespace Tests
     /// </summary>
     public sealed class StandIn : IDisposable
     {
+        /// <summary>
+        /// The project's root folder.
+        /// </summary>
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
 
         private readonly Process process;
@@ -20,14 +23,27 @@ namespace Tests
             int port = FreePort();
             this.Login = "http://127.0.0.1:" + port + "/accounts/ClientLogin";
             this.Feeds = "http://127.0.0.1:" + port + "/analytics/feeds";
-            this.process = Start("mono", Path.Combine(Root, "stubs/AnalyticsServer/bin/Debug/net48/AnalyticsServer.exe") + " " + port);
+            this.process = Process.Start(new ProcessStartInfo("mono", Path.Combine(Root, "stubs/AnalyticsServer/bin/Debug/net48/AnalyticsServer.exe") + " " + port)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
             this.process.StandardOutput.ReadLine();
         }
 
+        /// <summary>
+        /// Gets the stand-in's sign-in address.
+        /// </summary>
         public string Login { get; private set; }
 
+        /// <summary>
+        /// Gets the address the stand-in's feeds lie under.
+        /// </summary>
         public string Feeds { get; private set; }
 
+        /// <summary>
+        /// Gives a loopback port that nothing listens on.
+        /// </summary>
         public static int FreePort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
@@ -35,12 +51,6 @@ namespace Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             return port;
-        }
-
-        public static Process Start(string file, string arguments)
-        {
-            ProcessStartInfo info = new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
-            return Process.Start(info);
         }
 
         public void Dispose()
