@@ -15,7 +15,7 @@ namespace Google.Analytics.Web
     /// </summary>
     [
     DefaultProperty("Text"),
-    ToolboxData("<{0}:DropDown1 runat=\"server\"> </{0}:DropDown1>")
+    ToolboxData("<{0}:CheckboxDropdown runat=\"server\"> </{0}:CheckboxDropdown>")
     ]
     public class CheckboxDropdown : CompositeControl
     {
