@@ -35,7 +35,7 @@ namespace Google.Analytics.Web.DropDowns
                 {
                     // The container must be stored under "Google.Analytics" in application state
                     // before this control binds.
-                    analyticsContainer = (UnityContainer)(((Page)Page).Application["Google.Analytics"]);
+                    analyticsContainer = (UnityContainer)Page.Application["Google.Analytics"];
 
                     if (analyticsContainer == null)
                     {
