@@ -10,7 +10,7 @@ using Google.Analytics.Web.Converters;
 namespace Google.Analytics.Web
 {
     /// <summary>
-    /// This should not be used for project seondary dimensions as it won't filter the ones that are non-segmentable.
+    /// This should not be used for project secondary dimensions as it won't filter the ones that are non-segmentable.
     /// </summary>
     public abstract class EnumDropDownBase<T> : Control
     {
@@ -30,12 +30,12 @@ namespace Google.Analytics.Web
             IDictionary<string, IList<string>> groups = GetListItems(enumType, Groups ?? new string[0]);
 
             // The sorted dictionary yields one dropdown per group in ordinal key order.
-            foreach (var dropDowns in groups)
+            foreach (var group in groups)
             {
                 Controls.Add(new CheckboxDropdown()
                 {
-                    Title = dropDowns.Key,
-                    Children = dropDowns.Value.ToArray()
+                    Title = group.Key,
+                    Children = group.Value.ToArray()
                 });
             }
         }
@@ -58,14 +58,14 @@ namespace Google.Analytics.Web
             // Sorted so group dropdowns appear in a stable alphabetical order.
             IDictionary<string, IList<string>> dropDowns = new SortedDictionary<string, IList<string>>();
 
-            foreach (var type in enumType.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.GetField))
+            foreach (var field in enumType.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.GetField))
             {
                 string groupText = string.Empty;
                 // If several Group attributes are present, the last one wins; fields without one
                 // fall into the empty-text group.
-                foreach (var prop in type.GetCustomAttributes(typeof(Group), true))
+                foreach (var attribute in field.GetCustomAttributes(typeof(Group), true))
                 {
-                    var attr = prop as Group;
+                    var attr = attribute as Group;
                     if (attr != null)
                     {
                         groupText = attr.Text;
@@ -81,11 +81,11 @@ namespace Google.Analytics.Web
 
                 if (!dropDowns.ContainsKey(groupText))
                 {
-                    dropDowns.Add(groupText, new List<string> { type.Name });
+                    dropDowns.Add(groupText, new List<string> { field.Name });
                 }
                 else
                 {
-                    dropDowns[groupText].Add(type.Name);
+                    dropDowns[groupText].Add(field.Name);
                 }
             }
 
@@ -98,17 +98,17 @@ namespace Google.Analytics.Web
             {
                 IList<T> results = new List<T>();
 
-                foreach (var checkdropControls in Controls)
+                foreach (var control in Controls)
                 {
-                    var checkBoxControl = checkdropControls as CheckboxDropdown;
+                    var checkBoxControl = control as CheckboxDropdown;
 
                     if (checkBoxControl != null)
                     {
-                        foreach (TreeNode value in checkBoxControl.SelectedItems)
+                        foreach (TreeNode node in checkBoxControl.SelectedItems)
                         {
                             // Node text is the enum field name, so parsing it back gives the
                             // member; a node whose text is not a field name throws.
-                            results.Add((T)Enum.Parse(typeof(T), value.Text));
+                            results.Add((T)Enum.Parse(typeof(T), node.Text));
                         }
                     }
                 }
