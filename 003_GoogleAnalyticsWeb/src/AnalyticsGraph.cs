@@ -208,7 +208,7 @@ namespace Google.Analytics.Web
             return serie;
         }
 
-        // This method will only grab a random serie for the graph types that only use Series[0].
+        // This method will only grab the first serie for the graph types that only use Series[0].
         // For graph types that use all Series values, it will use the passed in value to determine
         // which serie to use for the metric.
         private Series GetSerie(int i)
