@@ -7,17 +7,17 @@ cd "$(dirname "$0")"
 SITE_PORT=${SITE_PORT:-8080}
 FASTCGI_PORT=${FASTCGI_PORT:-9000}
 SERVER=stubs/AnalyticsServer/bin/Debug/net48/AnalyticsServer.exe
-[ -f 004_WWW/src/bin/WWW.dll ] && [ -f $SERVER ] || dotnet build GoogleAnalytics.slnx
+[ -f WWW/src/bin/WWW.dll ] && [ -f $SERVER ] || dotnet build GoogleAnalytics.slnx
 RUN=$(mktemp -d)
 PIDS=
 trap 'kill $PIDS 2>/dev/null; rm -rf "$RUN"' EXIT
 trap 'exit 0' INT TERM
-STUB_PORT=$(sed -n 's|.*"Google.Analytics.Login" value="http://127.0.0.1:\([0-9]*\)/.*|\1|p' 004_WWW/src/Web.config)
+STUB_PORT=$(sed -n 's|.*"Google.Analytics.Login" value="http://127.0.0.1:\([0-9]*\)/.*|\1|p' WWW/src/Web.config)
 mono $SERVER "$STUB_PORT" &
 PIDS="$PIDS $!"
-fastcgi-mono-server4 /applications=/:"$PWD/004_WWW/src" /socket=tcp:127.0.0.1:$FASTCGI_PORT &
+fastcgi-mono-server4 /applications=/:"$PWD/WWW/src" /socket=tcp:127.0.0.1:$FASTCGI_PORT &
 PIDS="$PIDS $!"
-sed -e "s|@SITE_PORT@|$SITE_PORT|; s|@FASTCGI_PORT@|$FASTCGI_PORT|; s|@ROOT@|$PWD/004_WWW/src|; s|@RUN@|$RUN|g" \
+sed -e "s|@SITE_PORT@|$SITE_PORT|; s|@FASTCGI_PORT@|$FASTCGI_PORT|; s|@ROOT@|$PWD/WWW/src|; s|@RUN@|$RUN|g" \
     nginx.conf > "$RUN/nginx.conf"
 nginx -c "$RUN/nginx.conf" &
 PIDS="$PIDS $!"
