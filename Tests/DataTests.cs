@@ -41,7 +41,7 @@ namespace Tests
             AuthState state = new AuthState { Email = "demo@example.com", Password = "demo-password" };
             var rows = this.manager.GetData(ref state, "ga:1001",
                 new[] { Dimensions.Country }, new[] { Metrics.Visits, Metrics.PageViews }, "ga:browser!=Safari",
-                new[] { new Order(Metrics.Visits, SortDirection.Des) }, DateTime.Now.AddMonths(-1), DateTime.Now);
+                new[] { new Order(Metrics.Visits, SortDirection.Descending) }, DateTime.Now.AddMonths(-1), DateTime.Now);
 
             Assert.Equal(new[] { "Norway 31 76", "Sweden 19 40", "Denmark 4 8" },
                 rows.Select(r => r.Dimensions[0].Value + " " + r.Metrics[0].Value + " " + r.Metrics[1].Value));

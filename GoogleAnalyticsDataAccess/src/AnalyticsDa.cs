@@ -78,7 +78,7 @@ namespace Google.Analytics.DataAccess
         public DataFeed GetDataFeed(DataQuery query)
         {
             IEnumerable<string> sort = (query.Order ?? new Order[0])
-                .Select(o => (o.Direction == SortDirection.Des ? "-" : string.Empty) + ToName(o.Key));
+                .Select(o => (o.Direction == SortDirection.Descending ? "-" : string.Empty) + ToName(o.Key));
             string address = string.Format(CultureInfo.InvariantCulture,
                 "{0}/data?ids={1}&dimensions={2}&metrics={3}&sort={4}&filters={5}&start-date={6:yyyy-MM-dd}&end-date={7:yyyy-MM-dd}",
                 this.feedsAddress, Uri.EscapeDataString(query.AccountID ?? string.Empty),

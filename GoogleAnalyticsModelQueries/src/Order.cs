@@ -34,7 +34,7 @@ namespace Google.Analytics.Model.Queries
         /// </summary>
         public override string ToString()
         {
-            return (this.Direction == SortDirection.Des ? "-" : string.Empty) + this.Key;
+            return (this.Direction == SortDirection.Descending ? "-" : string.Empty) + this.Key;
         }
     }
 

@@ -1,11 +1,11 @@
 namespace Google.Analytics.Model.Queries
 {
     /// <summary>
-    /// Only two orders are defined; Asc is zero and the default.
+    /// Only two orders are defined; Ascending is zero and the default.
     /// </summary>
     public enum SortDirection
     {
-        Asc,
-        Des
+        Ascending,
+        Descending
     }
 }

@@ -70,7 +70,7 @@ namespace Google.Analytics.Web.Converters
                     // A leading minus means descending, for example "-PageViews" gives PageViews
                     // descending and "Visits" gives Visits ascending.
                     SortDirection direction =
-                        item.StartsWith("-") ? SortDirection.Des : SortDirection.Asc;
+                        item.StartsWith("-") ? SortDirection.Descending : SortDirection.Ascending;
 
                     string s = item.StartsWith("-") ? item.Substring(1) : item;
 
